@@ -1,0 +1,11 @@
+using UnityEngine;
+
+
+
+
+/// <summary>
+/// An empty component with no behaviour.
+/// </summary>
+public class AssignmentPELLATOR : MonoBehaviour
+{
+}
