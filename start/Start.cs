@@ -1,0 +1,1 @@
+public static class StartProgram { public static void Main() {} }
