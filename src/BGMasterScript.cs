@@ -10,7 +10,7 @@ public class BGMasterScript : MonoBehaviour {
 	private int CurrentSequenceStep=1;
 	
 	void Start () {
-	
+		StartCoroutine(RunCameraSequence01());
 	}
 	
 

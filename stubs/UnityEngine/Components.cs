@@ -1,6 +1,7 @@
 // Stands in for the game engine's built-in components and assets (UnityEngine): plain state that
 // the player prints. No renderer, no sound output, no physics solver: Physics.Raycast tests boxes
-// taken from transforms, and a Rigidbody turns forces into velocity at the next fixed step.
+// taken from transforms, and a Rigidbody turns forces and gravity into velocity at the next fixed
+// step and moves along it, with no collisions.
 using System;
 using System.Collections.Generic;
 
@@ -112,6 +113,7 @@ namespace UnityEngine
 		Vector3 velocity;
 		public Vector3 angularVelocity;
 		public bool isKinematic;
+		public bool useGravity = true;
 		[NonSerialized] Vector3 pendingForce, pendingTorque;
 		public bool IsSleeping() { return sleeping; }
 		[NonSerialized] bool sleeping;
@@ -146,9 +148,11 @@ namespace UnityEngine
 		internal void Step()
 		{
 			if (sleeping) return;
-			linearVelocity = velocity + pendingForce;
+			linearVelocity = velocity + pendingForce + (useGravity ? new Vector3(0, -9.81f * Time.fixedDeltaTime, 0) : Vector3.zero);
 			angularVelocity += pendingTorque;
 			pendingForce = pendingTorque = Vector3.zero;
+			// No solver: the body only moves along its velocity.
+			if (!isKinematic) transform.position += velocity * Time.fixedDeltaTime;
 		}
 	}
 

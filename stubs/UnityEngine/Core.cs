@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -76,14 +77,18 @@ namespace UnityEngine
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && !isPrefab && !destroyed; } }
 
-		public T AddComponent<T>() where T : Component, new()
+		public T AddComponent<T>() where T : Component, new() { return (T)AddComponent(typeof(T)); }
+
+		public Component AddComponent(Type componentType)
 		{
-			T c = new T();
+			Component c = (Component)Activator.CreateInstance(componentType);
 			c.gameObject = this;
 			components.Add(c);
 			if (awoken && activeInHierarchy) Engine.AwakeAndEnable(c);
 			return c;
 		}
+
+		public T[] GetComponents<T>() where T : class { return components.OfType<T>().ToArray(); }
 
 		public T GetComponent<T>() where T : class
 		{
