@@ -16,14 +16,14 @@ public static class Player
 	const float FrameTime = 1f / 60f;
 	static TextWriter output;
 
-	/// <summary>Runs the registered scenes from build index 0 until quit, the end of input or Application.Quit.</summary>
-	public static void Run(TextReader input, TextWriter output)
+	/// <summary>Runs the registered scenes from build index 0 (or on from where they are) until quit, the end of input or Application.Quit.</summary>
+	public static void Run(TextReader input, TextWriter output, bool fromStart = true)
 	{
 		Player.output = output;
 		PlayerPrefs.Path = Environment.GetEnvironmentVariable("PLAYERPREFS_FILE") ?? "PlayerPrefs.txt";
 		Engine.Log = output.WriteLine;
 		Engine.SceneLoaded = name => output.WriteLine("Loaded scene " + name);
-		Engine.LoadScene(0);
+		if (fromStart) Engine.LoadScene(0);
 		string line;
 		while (!Engine.QuitRequested && (line = input.ReadLine()) != null)
 		{
