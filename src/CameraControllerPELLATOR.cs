@@ -8,9 +8,8 @@ public class CameraControllerPELLATOR : MonoBehaviour {
     void Awake()
     {
         MainCamera = GameObject.Find("Main Camera");
-        // Looked up by the type name string; if the name does not match the component, the cast
-        // gives null and every view call fails.
-        MainCameraPELLATOR = MainCamera.GetComponent("MainCameraScriptPELLATOR") as MainCameraPELLATOR;
+        // Looked up by the type name string, which must match the component's class name.
+        MainCameraPELLATOR = MainCamera.GetComponent("MainCameraPELLATOR") as MainCameraPELLATOR;
     }
 
     public void BallIsLaunched() {

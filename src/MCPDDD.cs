@@ -249,6 +249,8 @@ void Start(){
 
 void Update()
 {
+    //Touch input is read every frame.
+    ScriptLevelTouchCode();
     //Generic Code for all Input Schemes
         if (Input.GetButton("Pause"))
         {

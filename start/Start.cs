@@ -53,8 +53,9 @@ public static class GameStart {
 	}
 
 	/// <summary>
-	/// Sets every inspector link that is still empty: an object, transform or component field to
-	/// the object that its name names (else the one object that holds that component), and a clip,
+	/// Sets every inspector link that is still empty: a component field to that component on its
+	/// own object, else an object, transform or component field to the object that its name names
+	/// (else the one object that holds that component), and a clip,
 	/// texture, mesh, font or animation clip field to a blank placeholder named after the field.
 	/// </summary>
 	public static void Link (Dictionary<string, string> aliases) {
@@ -69,7 +70,10 @@ public static class GameStart {
 					if (!aliases.TryGetValue(field.Name, out name)) {
 						name = field.Name;
 					}
-					object value = Find(all, name, field.FieldType);
+					// A prefab links only to itself and to assets, as it can hold no scene object.
+					object value = typeof(Component).IsAssignableFrom(field.FieldType) && owner.GetComponent(field.FieldType.Name) != null
+						? owner.GetComponent(field.FieldType.Name)
+						: Find(Prefabs.Contains(owner) ? new List<GameObject>() : all, name, field.FieldType);
 					if (value != null) {
 						field.SetValue(script, value);
 					}
