@@ -53,9 +53,9 @@ public static class GameStart {
 	}
 
 	/// <summary>
-	/// Sets every inspector link that is still empty: a component field to that component on its
-	/// own object, else an object, transform or component field to the object that its name names
-	/// (else the one object that holds that component), and a clip,
+	/// Sets every inspector link that is still empty: an object, transform or component field to
+	/// the object that its name names (else the component on its own object, else the one object
+	/// that holds that component), and a clip,
 	/// texture, mesh, font or animation clip field to a blank placeholder named after the field.
 	/// </summary>
 	public static void Link (Dictionary<string, string> aliases) {
@@ -71,9 +71,7 @@ public static class GameStart {
 						name = field.Name;
 					}
 					// A prefab links only to itself and to assets, as it can hold no scene object.
-					object value = typeof(Component).IsAssignableFrom(field.FieldType) && owner.GetComponent(field.FieldType.Name) != null
-						? owner.GetComponent(field.FieldType.Name)
-						: Find(Prefabs.Contains(owner) ? new List<GameObject>() : all, name, field.FieldType);
+					object value = Find(Prefabs.Contains(owner) ? new List<GameObject> { owner } : all, owner, name, field.FieldType);
 					if (value != null) {
 						field.SetValue(script, value);
 					}
@@ -83,7 +81,7 @@ public static class GameStart {
 		Prefabs.Clear();
 	}
 
-	static object Find (List<GameObject> all, string name, Type type) {
+	static object Find (List<GameObject> all, GameObject owner, string name, Type type) {
 		if (type == typeof(AudioClip)) return new AudioClip(name);
 		if (type == typeof(Texture2D) || type == typeof(Texture)) return new Texture2D(name);
 		if (type == typeof(Mesh)) return new Mesh(name);
@@ -94,6 +92,7 @@ public static class GameStart {
 		if (type == typeof(Transform)) return named == null ? null : named.transform;
 		if (!typeof(Component).IsAssignableFrom(type)) return null;
 		if (named != null && named.GetComponent(type.Name) != null) return named.GetComponent(type.Name);
+		if (type != typeof(Transform) && owner.GetComponent(type.Name) != null) return owner.GetComponent(type.Name);
 		List<GameObject> holders = all.Where(g => g.GetComponent(type.Name) != null).ToList();
 		return holders.Count == 1 ? holders[0].GetComponent(type.Name) : null;
 	}

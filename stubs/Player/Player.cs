@@ -46,9 +46,10 @@ public static class Player
 		for (int i = 0; i < count && !Engine.QuitRequested; i++) Engine.Frame(FrameTime);
 	}
 
+	// The active object of that name first, as several pooled copies share one.
 	static GameObject Named(string name)
 	{
-		GameObject g = Engine.Get(name);
+		GameObject g = GameObject.Find(name) ?? Engine.Get(name);
 		if (g == null) throw new ArgumentException("no object " + name);
 		return g;
 	}
@@ -70,10 +71,11 @@ public static class Player
 				break;
 			case "touch": Input.TouchAt(new Vector2(Number(w[1]), Number(w[2])), TouchPhase.Began); Frames(1); break;
 			case "untouch": Input.TouchAt(new Vector2(Number(w[1]), Number(w[2])), TouchPhase.Ended); Frames(1); break;
-			case "enter": Engine.Trigger(Named(w[1]), Named(w[2]), true); Frames(1); break;
+			case "enter": Meet(Named(w[1]), Named(w[2])); Engine.Trigger(Named(w[1]), Named(w[2]), true); Frames(1); break;
 			case "leave": Engine.Trigger(Named(w[1]), Named(w[2]), false); Frames(1); break;
 			case "hit":
 				Vector3 normal = w.Length >= 6 ? new Vector3(Number(w[3]), Number(w[4]), Number(w[5])) : new Vector3(0, 0, -1);
+				Meet(Named(w[1]), Named(w[2]));
 				Engine.Hit(Named(w[1]), Named(w[2]), normal);
 				Frames(1);
 				break;
@@ -82,6 +84,12 @@ public static class Player
 			case "seed": UnityEngine.Random.InitState((int)Number(w[1])); break;
 			default: output.WriteLine("? " + line); break;
 		}
+	}
+
+	// A contact happens where the other object is, so the ball is put there first.
+	static void Meet(GameObject ball, GameObject other)
+	{
+		ball.transform.position = other.transform.position;
 	}
 
 	static void Key(string key, bool down)
