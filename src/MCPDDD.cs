@@ -249,8 +249,6 @@ void Start(){
 
 void Update()
 {
-    //Touch input is read every frame.
-    ScriptLevelTouchCode();
     //Generic Code for all Input Schemes
         if (Input.GetButton("Pause"))
         {
@@ -355,7 +353,8 @@ void Update()
     }
 //END FLIP BUTTON INPUTS
 
-    
+    //Touch input is read every frame, after the buttons have lowered the flippers.
+    ScriptLevelTouchCode();
 }//End Update
 //End Update Functions
 
