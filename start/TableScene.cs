@@ -101,13 +101,15 @@ public static class TableScene {
 		// Lanes 1 to 15 and their lights; lane 4 (the right outlane) has its own script.
 		for (int i = 0; i < Lanes.Length; i++) {
 			GameObject lane = i == 3
-				? Zone(Lanes[i] + "Trigger", LanePositions[i], typeof(LowRightOutLaneScript), typeof(TurnOffColliderScript))
+				? Zone(Lanes[i] + "Trigger", LanePositions[i], typeof(LowRightOutLaneScript))
 				: Zone(Lanes[i] + "Trigger", LanePositions[i], typeof(GenericTriggerScript));
 			if (i != 3) {
 				lane.GetComponent<GenericTriggerScript>().ThisTriggerNumber = i + 1;
 			}
 			GameStart.Make(Lanes[i] + "Light", LanePositions[i] + new Vector3(0, 0.005f, 0.03f), typeof(Renderer), typeof(LightDisplayScriptPELLATOR));
 		}
+		// The gate above the right outlane, which the outlane drops for a moment after a catch.
+		Solid("LowRightOutLaneGate", LanePositions[3] + new Vector3(0, 0, 0.05f), "Untagged", typeof(TurnOffColliderScript));
 		foreach (string light in OtherLights) {
 			GameStart.Make(light, new Vector3(0, 0.05f, 0.25f), typeof(Renderer), typeof(LightDisplayScriptPELLATOR));
 		}

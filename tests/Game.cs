@@ -13,6 +13,10 @@ public static class Game
 	public static void Fresh(string prefs = "")
 	{
 		Engine.Reset();
+		// Static fields start afresh, as in a new run of the program.
+		ScoreBoardPELLATOR.Score = 0;
+		ScoreBoardPELLATOR.Lives = 0;
+		MCPDDD.MultiBallActive = false;
 		Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
 		File.WriteAllText(Prefs, prefs);
 		PlayerPrefs.Path = Prefs;

@@ -41,6 +41,7 @@ namespace UnityEngine
 			Objects = new List<GameObject>();
 			destroys.Clear();
 			pendingScene = null;
+			fixedTime = 0f;
 			QuitRequested = false;
 			FrameCount = 0;
 			Time.Reset();
