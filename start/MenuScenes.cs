@@ -33,7 +33,7 @@ public static class MenuScenes {
 		Button("HelpButton", -1f);
 		Button("QuitButton", -2.5f);
 
-		GameObject logo = GameStart.Make("Logo", new Vector3(0, 4, 0), typeof(Renderer));
+		GameStart.Make("Logo", new Vector3(0, 4, 0), typeof(Renderer));
 		GameObject blur = GameStart.Make("LogoBlur", new Vector3(0, 4, 0.1f), typeof(Renderer), typeof(MagicShowLogoBlurFadeCycle));
 		MagicShowLogoBlurFadeCycle cycle = blur.GetComponent<MagicShowLogoBlurFadeCycle>();
 		cycle.target = blur;
@@ -42,7 +42,7 @@ public static class MenuScenes {
 
 		// The background: its own camera stepping between poses, a turning, tinted backdrop,
 		// falling stars, the hollow star and the drifting cards.
-		GameObject bgCamera = GameStart.Make("BGCamera", new Vector3(0, 0, -30), typeof(BGCameraScript), typeof(BGMasterScript));
+		GameStart.Make("BGCamera", new Vector3(0, 0, -30), typeof(Camera), typeof(BGCameraScript), typeof(BGMasterScript));
 		for (int i = 0; i <= 5; i++) {
 			GameStart.Make("CamPos0" + i, new Vector3(i * 2f, i, -30 + i));
 		}

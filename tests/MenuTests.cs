@@ -9,18 +9,22 @@ public class MenuTests
 		Game.Play("wait 0.1");
 		Color logo = Game.Get<Renderer>("LogoBlur").material.color;
 		Vector3 star = Engine.Get("BGStar01").transform.position;
-		Game.More("wait 2.5");
+		Game.More("wait 0.3");
+		Assert.True(Engine.Get("BGStar01").transform.position.y < star.y);
+		Game.More("wait 2.2");
 		Assert.Equal(0f, Game.Get<Renderer>("CameraFade").material.color.a, 2);
 		Assert.Equal(1f, Game.Get<AudioSource>("MusicPlayer").volume, 2);
 		Assert.NotEqual(logo.a, Game.Get<Renderer>("LogoBlur").material.color.a);
 		Assert.NotEqual(Vector3.zero, Engine.Get("BGCamera").transform.position - new Vector3(0, 0, -30));
 		Assert.NotEqual(Color.white, Game.Get<Renderer>("Background").material.color);
 		Assert.NotEqual(0f, Engine.Get("Background").transform.localEulerAngles.y);
-		Assert.True(Engine.Get("BGStar01").transform.position.y < star.y);
 		Assert.NotEqual(new Vector3(-8, -4, 5), Engine.Get("HollowStar").transform.position);
 		Game.More("wait 3");
 		float y = Engine.Get("Card01").transform.position.y;
 		Assert.InRange(y, -20f, 26f);
+		// A star that no camera sees any more goes back up.
+		for (int i = 0; i < 40 && Engine.Get("BGStar01").transform.position.y < star.y; i++) Game.More("wait 0.1");
+		Assert.True(Engine.Get("BGStar01").transform.position.y > star.y);
 	}
 
 	[Fact]

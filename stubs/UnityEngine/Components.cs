@@ -59,6 +59,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Material sharedMaterial = new Material("Default");
+		public bool isVisible { get; internal set; }
 		[NonSerialized] bool own;
 		// The first read gives this renderer its own copy.
 		public Material material
@@ -112,7 +113,6 @@ namespace UnityEngine
 		public float maxLinearVelocity = 1e16f;
 		Vector3 velocity;
 		public Vector3 angularVelocity;
-		public bool isKinematic;
 		public bool useGravity = true;
 		[NonSerialized] Vector3 pendingForce, pendingTorque;
 		public bool IsSleeping() { return sleeping; }
@@ -136,7 +136,6 @@ namespace UnityEngine
 		}
 
 		public void AddForce(Vector3 force, ForceMode mode) { pendingForce += Change(force, mode); sleeping = false; }
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
 		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z), ForceMode.Force); }
 		public void AddForceAtPosition(Vector3 force, Vector3 position, ForceMode mode = ForceMode.Force) { AddForce(force, mode); }
@@ -152,7 +151,7 @@ namespace UnityEngine
 			angularVelocity += pendingTorque;
 			pendingForce = pendingTorque = Vector3.zero;
 			// No solver: the body only moves along its velocity.
-			if (!isKinematic) transform.position += velocity * Time.fixedDeltaTime;
+			transform.position += velocity * Time.fixedDeltaTime;
 		}
 	}
 
@@ -196,8 +195,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 		public ContactPoint[] contacts;
-		public Transform transform { get { return gameObject.transform; } }
-		public Collider collider { get { return gameObject.GetComponent<Collider>(); } }
 	}
 
 	public struct JointSpring
@@ -224,7 +221,6 @@ namespace UnityEngine
 		public Collider collider;
 		public float distance;
 		public Vector3 point;
-		public Transform transform { get { return collider.transform; } }
 	}
 
 	public static class Physics
@@ -275,6 +271,12 @@ namespace UnityEngine
 			float t = Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad);
 			Vector3 local = new Vector3((pos.x / Screen.width * 2f - 1f) * t * aspect, (pos.y / Screen.height * 2f - 1f) * t, 1f);
 			return new Ray(transform.position, transform.rotation * local);
+		}
+
+		internal bool Sees(Vector3 point)
+		{
+			Vector3 p = WorldToScreenPoint(point);
+			return p.z > 0f && p.x >= 0f && p.x <= Screen.width && p.y >= 0f && p.y <= Screen.height;
 		}
 
 		/// <summary>Pixels (origin bottom-left) of a point in front of the camera.</summary>

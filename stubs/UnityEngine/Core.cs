@@ -151,7 +151,6 @@ namespace UnityEngine
 				Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
 
 		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
 		{
@@ -173,7 +172,6 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return owner.GetComponent(type); }
 		public void BroadcastMessage(string methodName, SendMessageOptions options) { owner.BroadcastMessage(methodName, options); }
 		public void BroadcastMessage(string methodName) { owner.BroadcastMessage(methodName); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { owner.SendMessage(methodName, value, options); }
 	}
 
 	public class Behaviour : Component
@@ -246,8 +244,6 @@ namespace UnityEngine
 				if (c.name == methodName) c.done = true;
 		}
 
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine c in coroutines) c.done = true;
@@ -261,9 +257,7 @@ namespace UnityEngine
 		}
 
 		public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.name == methodName); }
-		public void CancelInvoke() { invokes.Clear(); }
 		public bool IsInvoking() { return invokes.Count > 0; }
-		public bool IsInvoking(string methodName) { return invokes.Exists(i => i.name == methodName); }
 	}
 
 	public class Transform : Component

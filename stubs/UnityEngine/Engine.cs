@@ -146,6 +146,7 @@ namespace UnityEngine
 					}
 				}
 			foreach (MonoBehaviour m in Live()) Call(m, "LateUpdate");
+			CheckVisibility();
 			GUI.RunPasses(Live);
 			foreach (KeyValuePair<Object, float> d in destroys.ToArray())
 				if (Time.time >= d.Value - 1e-5f)
@@ -160,6 +161,20 @@ namespace UnityEngine
 				string name = pendingScene;
 				pendingScene = null;
 				LoadNow(name);
+			}
+		}
+
+		// A renderer that leaves the view of every enabled camera hears OnBecameInvisible.
+		static void CheckVisibility()
+		{
+			List<Camera> cameras = Objects.Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Camera>()).Where(c => c != null && c.enabled).ToList();
+			foreach (GameObject g in Objects.ToArray())
+			{
+				Renderer r = g.GetComponent<Renderer>();
+				if (r == null || !g.activeInHierarchy || !r.enabled) continue;
+				bool seen = cameras.Any(c => c.Sees(g.transform.position));
+				if (r.isVisible && !seen) CallAll(g, "OnBecameInvisible", NoArgument);
+				r.isVisible = seen;
 			}
 		}
 

@@ -65,7 +65,6 @@ namespace UnityEngine
 	public class GUISkin : Object
 	{
 		public GUIStyle button = new GUIStyle { name = "button" };
-		public GUIStyle label = new GUIStyle { name = "label" };
 		public GUIStyle[] customStyles = new GUIStyle[0];
 	}
 

@@ -11,7 +11,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
-		public static float unscaledDeltaTime { get; private set; }
 		public static float fixedDeltaTime { get { return 0.02f; } }
 		public static float time { get; private set; }
 		public static float timeScale = 1f;
@@ -19,7 +18,6 @@ namespace UnityEngine
 
 		internal static void Advance(float seconds)
 		{
-			unscaledDeltaTime = seconds;
 			deltaTime = seconds * timeScale;
 			time += deltaTime;
 			timeSinceLevelLoad += deltaTime;
@@ -126,7 +124,6 @@ namespace UnityEngine
 		public static bool GetButtonDown(string buttonName) { return down.Contains(Key(buttonName)); }
 		public static bool GetButtonUp(string buttonName) { return up.Contains(Key(buttonName)); }
 		public static bool GetKeyDown(string name) { return down.Contains(name); }
-		public static bool GetKey(string name) { return held.Contains(name); }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && click; }
 		public static int touchCount { get { return touchList.Count; } }
 		public static Touch GetTouch(int index) { return touchList[index]; }
