@@ -55,8 +55,8 @@ public static class GameStart {
 	/// <summary>
 	/// Sets every inspector link that is still empty: an object, transform or component field to
 	/// the object that its name names (else the component on its own object, else the one object
-	/// that holds that component), and a clip,
-	/// texture, mesh, font or animation clip field to a blank placeholder named after the field.
+	/// that holds that component), and a clip, texture, mesh, font or animation clip field to a
+	/// blank placeholder named after the field.
 	/// </summary>
 	public static void Link (Dictionary<string, string> aliases) {
 		List<GameObject> all = Engine.SceneObjects.Concat(Prefabs).ToList();
@@ -92,7 +92,7 @@ public static class GameStart {
 		if (type == typeof(Transform)) return named == null ? null : named.transform;
 		if (!typeof(Component).IsAssignableFrom(type)) return null;
 		if (named != null && named.GetComponent(type.Name) != null) return named.GetComponent(type.Name);
-		if (type != typeof(Transform) && owner.GetComponent(type.Name) != null) return owner.GetComponent(type.Name);
+		if (owner.GetComponent(type.Name) != null) return owner.GetComponent(type.Name);
 		List<GameObject> holders = all.Where(g => g.GetComponent(type.Name) != null).ToList();
 		return holders.Count == 1 ? holders[0].GetComponent(type.Name) : null;
 	}
