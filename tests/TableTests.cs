@@ -126,7 +126,7 @@ public class TableTests
 	{
 		Launched("enter PinBall01 TopLane1Trigger; enter PinBall01 GutterZone; enter PinBall01 GutterZone");
 		Assert.Equal(0, ScoreBoardPELLATOR.Lives);
-		Assert.Equal(1, Game.Get<MCPDDD>("MCP").InputMode == 2 ? 1 : 0);
+		Assert.Equal(2, Game.Get<MCPDDD>("MCP").InputMode);
 		string output = Game.More("enter PinBall01 GutterZone; wait 1.9");
 		Assert.Equal(150, PlayerPrefs.GetInt("finalScore"));
 		Assert.True(Played("GameOverSound"));
@@ -279,7 +279,7 @@ public class TableTests
 		Assert.True(Played("BallSavedSound"));
 		Game.More("wait 1.2");
 		Assert.Equal(2, mcp.BallsInPlay);
-		Assert.True(new[] { "BSpawn01", "BSpawn02", "BSpawn03" }.Any(b => Position(b) == Position("PinBall02")));
+		Assert.Contains(new[] { "BSpawn01", "BSpawn02", "BSpawn03" }, b => Position(b) == Position("PinBall02"));
 	}
 
 	[Fact]
@@ -465,8 +465,8 @@ public class TableTests
 	[Fact]
 	public void T17DevKeysMoveTheBallAndStartTheNextMode()
 	{
-		string output = Launched().ToString();
-		output = Game.More("press t");
+		Launched();
+		string output = Game.More("press t");
 		Assert.Contains("T Key Pressed", output);
 		Assert.Equal(Position("DevBallTransport"), Position("PinBall01"));
 		Game.More("press a");
