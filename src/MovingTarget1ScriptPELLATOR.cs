@@ -347,8 +347,6 @@ public class MovingTarget1ScriptPELLATOR : MonoBehaviour
             cc.CreateMultiEffect(transform.position, transform.rotation, 1);
             cc.CreateMultiEffect(transform.position, transform.rotation, 2);
             cc.CreateMultiEffect(transform.position, transform.rotation, 3);
-            // The flight from the wand tip to a ball spawn point, which starts a multiball there.
-            cc.CreateMultiEffect(transform.position, transform.rotation, 4);
                 
                 ShutDown();
             

@@ -256,12 +256,13 @@ public class TableTests
 		Game.More("wait 2.1");
 		Assert.Equal("Sleeping", Game.Get<Animation>("Rabbit").clip);
 		Assert.Equal(2, Game.Get<MCPDDD>("MCP").BallsInPlay);
+		Assert.Contains(new[] { "BSpawn01", "BSpawn02", "BSpawn03" }, b => Position(b) == Position("PinBall02"));
 		Game.More("hit PinBall01 RabbitCollider");
 		Assert.Equal("Bored", Game.Get<Animation>("Rabbit").clip);
 	}
 
 	[Fact]
-	public void T11HatsAppearWanderAndStartAMultiball()
+	public void T11HatsAppearWanderScoreAndArmTheCatch()
 	{
 		MCPDDD mcp = Launched("wait 10.2");
 		Assert.Equal(3, ActiveCopies("MovingTarget01") + ActiveCopies("TeleportTarget"));
@@ -278,8 +279,8 @@ public class TableTests
 		Game.More("enter PinBall01 LowLeftOuterLaneTrigger");
 		Assert.True(Played("BallSavedSound"));
 		Game.More("wait 1.2");
-		Assert.Equal(2, mcp.BallsInPlay);
-		Assert.Contains(new[] { "BSpawn01", "BSpawn02", "BSpawn03" }, b => Position(b) == Position("PinBall02"));
+		Assert.Equal(1, mcp.BallsInPlay);
+		Assert.False(Engine.Get("PinBall02").activeSelf);
 	}
 
 	[Fact]
