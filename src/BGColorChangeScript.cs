@@ -34,6 +34,11 @@ public class BGColorChangeScript : MonoBehaviour
 
     public void CallShowNextColor()
     {
+        // White mode holds its colour until ExitWhiteMode.
+        if (WhiteModeActive)
+        {
+            return;
+        }
         ShowNextColor();
     }
 

@@ -66,6 +66,8 @@ public class  BGScreenFrameScript : MonoBehaviour {
 		
 		void OnEnable(){
 			transform.position=ChosenStartPoint.position;
+			// Awake has already started the loop when the object is active at load.
+			CancelInvoke("MoveLerp");
 			InvokeRepeating("MoveLerp",0.00001f,MovementInterval);
 			}
 		

@@ -32,9 +32,8 @@ public class BGStarScript : MonoBehaviour {
 		
 		
 		public void ChooseMeshRandom(){
-			// The int version of Random.Range excludes its upper bound, so this returns only 1 or
-			// 2 and never selects Mesh3.
-			SwitchMesh(Random.Range(1,3));
+			// The int version of Random.Range excludes its upper bound, so this returns 1, 2 or 3.
+			SwitchMesh(Random.Range(1,4));
 		}			
 			 
 		

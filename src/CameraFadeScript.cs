@@ -51,9 +51,10 @@ public class CameraFadeScript : MonoBehaviour {
 	/// fading in from black.
 	/// </summary>
 	public void FadeInAllVideo(float Incoming){	
-		// Cancels the half-way fade so the two repeating invokes don't pull LERP01Pos in opposite
+		// Cancels the fade-outs so two repeating invokes don't pull LERP01Pos in opposite
 		// directions.
 		CancelInvoke("FadeOutHWLERP");
+		CancelInvoke("FadeOutLERP");
 		Lerp01Increment=0.03584f/Incoming;	
 		InvokeRepeating("FadeInLERP",0.00001f,Lerp01Interval);	
 		}

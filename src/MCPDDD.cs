@@ -250,10 +250,8 @@ void Start(){
 void Update()
 {
     //Generic Code for all Input Schemes
-        if (Input.GetButton("Pause"))
+        if (Input.GetButtonDown("Pause"))
         {
-            // This uses GetButton, not GetButtonDown, so a new pause object is made on every frame
-            // the button is held.
             Instantiate (PauseObject, new Vector3(0, 0, 0), transform.rotation);
         }//End Generic Pause
 //FLIP BUTTON INPUTS------------------------------------------------------
@@ -270,9 +268,8 @@ void Update()
         SoundPlayerPELLATOR.PlayLeftFlipperClick();
         }
 
-    // While the button is up, SetFlipperDown is called every frame. That is what returns the
-    // flipper after release.
-    if (!Input.GetButton("LeftFlipper"))
+    // The release returns the flipper, so a flipper raised by a touch stays up until its touch ends.
+    if (Input.GetButtonUp("LeftFlipper"))
         {
         //Lower Left Flipper
         LeftFlipperPELLATOR.SetFlipperDown();
@@ -287,7 +284,7 @@ void Update()
         SoundPlayerPELLATOR.PlayRightFlipperClick();
         }
 
-    if (!Input.GetButton("Right Flipper"))
+    if (Input.GetButtonUp("Right Flipper"))
         {
         //Lower Right Flipper
         RightFlipperPELLATOR.SetFlipperDown();
@@ -416,11 +413,12 @@ public void ScriptLevelTouchCode(){
 //PLUNGER MODE INPUT
         if(InputMode == 2)
         {
-        // The plunger pull has no pairing flag here, unlike the button path. Any begin in the zone
-        // pulls and any end in the zone releases.
+        // Any begin in the zone pulls, and PlungerPulling pairs it with the release. Any end in
+        // the zone releases too.
         if(PlungerPullTriggerRect.Contains(myTouch.position))
         {
         PlungerPELLATOR.PlungerIsPulling();
+        PlungerPulling = 1;
         }
         } 
 //END PLUNGER MODE INPUT
@@ -456,10 +454,10 @@ public void ScriptLevelTouchCode(){
 //PLUNGER MODE INPUT
         if(InputMode == 2)
         {
-        if(PlungerPullTriggerRect.Contains(myTouch.position))
+        if(PlungerPullTriggerRect.Contains(myTouch.position) || PlungerPulling == 1)
         {
-        // A touch that ends below the zone, in the bottom 1/8 of the screen, never releases the
-        // plunger.
+        // A touch that began in the zone releases the plunger wherever it ends.
+        PlungerPulling = 0;
         PlungerPELLATOR.PlungerIsReleased();
         SoundPlayerPELLATOR.PlayPlungerPull();
         }

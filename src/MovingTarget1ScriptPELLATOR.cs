@@ -120,9 +120,8 @@ public class MovingTarget1ScriptPELLATOR : MonoBehaviour
     {
         SwitchTargetRandom();
         StartCoroutine(MakeEffectOnAppear());
-        // The loop is driven by InvokeRepeating at 0.1 s rather than Update, yet it advances by
-        // Time.deltaTime, so the motion is scaled by the frame time of whichever frame the invoke
-        // lands in.
+        // The loop is driven by InvokeRepeating at 0.1 s rather than Update, and each call
+        // advances by those 0.1 s.
         InvokeRepeating("MainActionLoop", 0f, 0.1f);
     }
 
@@ -131,10 +130,10 @@ public class MovingTarget1ScriptPELLATOR : MonoBehaviour
         // Pos is the 0..1 fraction of the current leg; Lerp clamps it, so overshooting past 1
         // still lands exactly on Target.
         transform.position = Vector3.Lerp(StartingPosition, Target, Pos);
-        // InternalSpeed is Speed / JourneyDistance, so the hat covers about Speed units per second
-        // of deltaTime, whatever the leg length. Example: a 0.3-unit leg gives InternalSpeed 2,
-        // which is half a second per leg.
-        Pos += InternalSpeed * Time.deltaTime;
+        // InternalSpeed is Speed / JourneyDistance, so the hat covers about Speed units per second,
+        // whatever the leg length. Example: a 0.3-unit leg gives InternalSpeed 2, which is half a
+        // second per leg.
+        Pos += InternalSpeed * 0.1f;
         // GoalRange must stay larger than the smallest step the Lerp can leave short of Target; if
         // it does not, the hat stops at Target and never picks a new leg.
         if (Vector3.Distance(Target, this.transform.position) < GoalRange)
@@ -205,8 +204,8 @@ public class MovingTarget1ScriptPELLATOR : MonoBehaviour
     }
     public void ComingFromNode04()
     {
-        // Range(1, 6) only returns 1 to 5, so the cases for 6 and 7 are never picked from here.
-        RandomNum = UnityEngine.Random.Range(1, 6);
+        // Range(1, 8) returns 1 to 7, one for each neighbour.
+        RandomNum = UnityEngine.Random.Range(1, 8);
         switch (RandomNum)
         {
             case 1: Target = WayPoint03; DepartureNodeNumber = 3; break;
@@ -220,8 +219,8 @@ public class MovingTarget1ScriptPELLATOR : MonoBehaviour
     }
     public void ComingFromNode05()
     {
-        // As with node 04, only cases 1 to 5 can be returned.
-        RandomNum = UnityEngine.Random.Range(1, 6);
+        // As with node 04, cases 1 to 7 can be returned.
+        RandomNum = UnityEngine.Random.Range(1, 8);
         switch (RandomNum)
         {
             case 1: Target = WayPoint04; DepartureNodeNumber = 4; break;

@@ -170,8 +170,8 @@ public class MultiEffectScript : MonoBehaviour
 				MakeVisible();
 
 				Transform1 = GameObject.Find("WandTip").transform;
-				// Random.Range on integers excludes the upper bound, so this returns only 1 or 2.
-				int TempBSpawnOriginNumber = Random.Range(1,3);
+				// Random.Range on integers excludes the upper bound, so this returns 1, 2 or 3.
+				int TempBSpawnOriginNumber = Random.Range(1,4);
 				switch (TempBSpawnOriginNumber)
 					{
 						case 1:
@@ -253,9 +253,8 @@ public class MultiEffectScript : MonoBehaviour
 
 			case 11:
 				MakeVisible();
-				// A BoxCollider is added every time identity 11 is configured. The trigger flag is
-				// set on whichever Collider GetComponent returns first.
-				gameObject.AddComponent<BoxCollider>();
+				// A pooled piece keeps the BoxCollider from its first use as identity 11.
+				if (GetComponent<BoxCollider>() == null) {gameObject.AddComponent<BoxCollider>();}
        				gameObject.GetComponent<Collider>().isTrigger = true;
 				TriggerIsActive = true;
 

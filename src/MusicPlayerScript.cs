@@ -53,7 +53,7 @@ public class MusicPlayerScript : MonoBehaviour {
                 break;
             }
         }
-        while (FadePos >= 0 && ActiveLoop == 2) {
+        while (FadePos >= 0 && ActiveLoop == 2 && InOrOut == 2) {
             FadePos -= step * Time.deltaTime;
             GetComponent<AudioSource> ().volume = Mathf.Lerp (start, end, FadePos);
             yield return null;

@@ -32,7 +32,7 @@ public class TeleportTargetScript : MonoBehaviour
     /// </summary>
     private float GoalRange = 0.01f;
     /// <summary>
-    /// Distance per second of summed Time.deltaTime, whatever the leg length (see
+    /// Distance per second, whatever the leg length (see
     /// SwitchTargetRandom).
     /// </summary>
     private float Speed = 0.6f;
@@ -258,7 +258,8 @@ public class TeleportTargetScript : MonoBehaviour
         //The movement system...
         transform.position = Vector3.Lerp(StartingPosition, Target, Pos);
 
-        Pos += InternalSpeed * Time.deltaTime;
+        // Each call stands for the 0.1 s between calls.
+        Pos += InternalSpeed * 0.1f;
 
 
         if (Vector3.Distance(Target, transform.position) < GoalRange)
@@ -321,7 +322,7 @@ public class TeleportTargetScript : MonoBehaviour
         JourneyDistance = Vector3.Distance(Target, StartingPosition);
 
         // Makes speed independent of leg length. Example: JourneyDistance 0.3 and Speed 0.6 give
-        // InternalSpeed 2, so Pos reaches 1 after 0.5 s of summed deltaTime, that is 0.3 / 0.6.
+        // InternalSpeed 2, so Pos reaches 1 after 0.5 s, that is 0.3 / 0.6.
         InternalSpeed = Speed * (1 / JourneyDistance);
 
         // Restarts the interpolation at the leg's start.
@@ -380,7 +381,7 @@ public class TeleportTargetScript : MonoBehaviour
 
     public void ComingFromNode04()
     {
-        RandomNum = Random.Range(1, 6);
+        RandomNum = Random.Range(1, 8);
         switch (RandomNum)
         {
             case 1:
@@ -424,7 +425,7 @@ public class TeleportTargetScript : MonoBehaviour
 
     public void ComingFromNode05()
     {
-        RandomNum = Random.Range(1, 6);
+        RandomNum = Random.Range(1, 8);
         switch (RandomNum)
         {
             case 1:
@@ -780,7 +781,7 @@ public class TeleportTargetScript : MonoBehaviour
 
     public void ChooseRandomDestination()
     {
-        switch (Random.Range(1, 9))
+        switch (Random.Range(1, 14))
         {
             case 1:
                 TeleportationTarget = WayPoint01;

@@ -145,7 +145,7 @@ public class multieffectlarge : MonoBehaviour
 
                 Random.Range(1, 3);
 
-                switch (Random.Range(1, 3))
+                switch (Random.Range(1, 4))
                 {
                     case 1:
                         Transform2 = GameObject.Find("BSpawn01").transform;
@@ -195,6 +195,8 @@ public class multieffectlarge : MonoBehaviour
                 ThisMeshFilter = GetComponent<MeshFilter>();
                 mesh = ThisMeshFilter.mesh;
                 AnimationStep = 43;
+                // Shown at once, because MakeVisible above has already turned the renderer on.
+                DisplayFrame();
                 StartCoroutine(SetupSingleFrameDisplay());
                 SpinSwitch = 1;
                 SpinSpeed = 0.1f;
@@ -442,14 +444,15 @@ public class multieffectlarge : MonoBehaviour
     }
 
     /// <summary>
-    /// Stops the spin loops and every coroutine before handing the object back to the pool. Without
-    /// this, a pooled object would keep moving or animating while unused. cc must be set by then
+    /// Stops the spin loops, the moves and every coroutine before handing the object back to the
+    /// pool. Without this, a pooled object would keep moving or animating while unused. cc must be set by then
     /// through SetCentralController.
     /// </summary>
     public void ShutDown()
     {
         SpinSwitch = 0;
         StopAllCoroutines();
+        CancelInvoke("MoveFunction");
 
         cc.UnspawnMultiEffectLarge(this.gameObject);
 

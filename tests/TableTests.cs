@@ -93,7 +93,7 @@ public class TableTests
 		Game.More("up z; down x");
 		Assert.Equal(0f, Hinge("LeftFlipper"));
 		Assert.Equal(-70f, Hinge("RightFlipper"));
-		Game.More("up x; touch 100 300");
+		Game.More("up x; touch 100 300; wait 0.2");
 		Assert.Equal(70f, Hinge("LeftFlipper"));
 		Game.More("untouch 100 300; touch 900 300");
 		Assert.Equal(-70f, Hinge("RightFlipper"));
@@ -242,7 +242,7 @@ public class TableTests
 	[Fact]
 	public void T10TheRabbitWakesInFourStagesThenSleeps()
 	{
-		Launched("hit PinBall01 RabbitCollider; wait 0.7");
+		Launched("seed 1; hit PinBall01 RabbitCollider; wait 0.7");
 		Assert.Equal(37, Frame("RabbitUnderHatLight"));
 		string[] stages = { "MildInterest", "HappyDance01", "WandPointing" };
 		foreach (string stage in stages) {
@@ -256,7 +256,8 @@ public class TableTests
 		Game.More("wait 2.1");
 		Assert.Equal("Sleeping", Game.Get<Animation>("Rabbit").clip);
 		Assert.Equal(2, Game.Get<MCPDDD>("MCP").BallsInPlay);
-		Assert.Contains(new[] { "BSpawn01", "BSpawn02", "BSpawn03" }, b => Position(b) == Position("PinBall02"));
+		// With this seed the flight lands on the third spawn point.
+		Assert.Equal(Position("BSpawn03"), Position("PinBall02"));
 		Game.More("hit PinBall01 RabbitCollider");
 		Assert.Equal("Bored", Game.Get<Animation>("Rabbit").clip);
 	}
@@ -358,7 +359,9 @@ public class TableTests
 	[Fact]
 	public void T14PauseStopsTimeUntilResumed()
 	{
-		Launched("press escape");
+		Launched("down escape; wait 0.5");
+		Assert.Single(GUI.Drawn, d => d.Text == "Resume Game");
+		Game.More("up escape");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.False(Game.Get<AudioSource>("MusicPlayer").isPlaying);
 		Assert.Contains(GUI.Drawn, d => d.Text == "Resume Game");
