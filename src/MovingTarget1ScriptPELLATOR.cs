@@ -130,9 +130,9 @@ public class MovingTarget1ScriptPELLATOR : MonoBehaviour
         // Pos is the 0..1 fraction of the current leg; Lerp clamps it, so overshooting past 1
         // still lands exactly on Target.
         transform.position = Vector3.Lerp(StartingPosition, Target, Pos);
-        // InternalSpeed is Speed / JourneyDistance, so the hat covers about Speed units per second,
-        // whatever the leg length. Example: a 0.3-unit leg gives InternalSpeed 2, which is half a
-        // second per leg.
+        // InternalSpeed is Speed / JourneyDistance, so the hat covers about Speed units per second
+        // whatever the leg length. Example: a 0.3-unit leg gives InternalSpeed 2,
+        // which is half a second per leg.
         Pos += InternalSpeed * 0.1f;
         // GoalRange must stay larger than the smallest step the Lerp can leave short of Target; if
         // it does not, the hat stops at Target and never picks a new leg.

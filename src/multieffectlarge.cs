@@ -444,8 +444,8 @@ public class multieffectlarge : MonoBehaviour
     }
 
     /// <summary>
-    /// Stops the spin loops, the moves and every coroutine before handing the object back to the
-    /// pool. Without this, a pooled object would keep moving or animating while unused. cc must be set by then
+    /// Stops the spin loops and every coroutine before handing the object back to the pool. Without
+    /// this, a pooled object would keep moving or animating while unused. cc must be set by then
     /// through SetCentralController.
     /// </summary>
     public void ShutDown()
