@@ -20,8 +20,8 @@ public class BallTeleportPELLATOR : MonoBehaviour
             // Sleeping before the move and resetting physics after it keep the old velocity from
             // carrying through the jump.
             c.gameObject.BroadcastMessage("GoToSleep");
-            c.GetComponent<Transform>().transform.position =
-                TeleportationTarget.GetComponent<Transform>().transform.position;
+            c.transform.position =
+                TeleportationTarget.transform.position;
             c.gameObject.BroadcastMessage("PhysicsReset");
         }
 

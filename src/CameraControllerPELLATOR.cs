@@ -8,8 +8,7 @@ public class CameraControllerPELLATOR : MonoBehaviour {
     void Awake()
     {
         MainCamera = GameObject.Find("Main Camera");
-        // Looked up by the type name string, which must match the component's class name.
-        MainCameraPELLATOR = MainCamera.GetComponent("MainCameraPELLATOR") as MainCameraPELLATOR;
+        MainCameraPELLATOR = MainCamera.GetComponent<MainCameraPELLATOR>();
     }
 
     public void BallIsLaunched() {

@@ -305,7 +305,7 @@ void Update()
         PinBall01.BroadcastMessage("GoToSleep");
         // The ball is put to sleep before it is moved and its physics restarted afterwards, so it
         // does not carry velocity to the new spot.
-        PinBall01.GetComponent<Transform>().transform.position = DevBallTransport.GetComponent<Transform>().transform.position;
+        PinBall01.transform.position = DevBallTransport.transform.position;
         PinBall01.BroadcastMessage("DelayedPhysicsCall");
     }
     
@@ -621,7 +621,7 @@ public void BallIsLost()
         PinBall01Active = true;                //Make note that PinBall01 is active.  This will affect how the code 
                                                 //Sends commands to this pinball.  Yes, I want more than one pinball.  Don't ask why.           
         //Move the pinball to the respawn point
-        PinBall01.GetComponent<Transform>().transform.position = ReSpawnZone.GetComponent<Transform>().transform.position;
+        PinBall01.transform.position = ReSpawnZone.transform.position;
         
         //Set the ball in play flags to not losing
         BallsInPlay = 1;
@@ -689,7 +689,7 @@ public void ActivateMultiBall(Vector3 SpawnPoint)
         BallsInPlay++;        
         //set the ball in play flags to not losing
         PinBall01.SetActive(true);
-        PinBall01.GetComponent<Transform>().transform.position = SpawnPoint;
+        PinBall01.transform.position = SpawnPoint;
         //Reset the physics
         PinBall01.BroadcastMessage("PhysicsReset");
         //Mark the ball as being in play.
@@ -702,7 +702,7 @@ public void ActivateMultiBall(Vector3 SpawnPoint)
         BallsInPlay++;        
         //set the ball in play flags to not losing
         PinBall02.SetActive(true);
-        PinBall02.GetComponent<Transform>().transform.position = SpawnPoint;
+        PinBall02.transform.position = SpawnPoint;
         //Reset the physics
         PinBall02.BroadcastMessage("PhysicsReset");
         //Mark the ball as being in play.
@@ -714,7 +714,7 @@ public void ActivateMultiBall(Vector3 SpawnPoint)
         BallsInPlay++;        
         //set the ball in play flags to not losing
         PinBall03.SetActive(true);
-        PinBall03.GetComponent<Transform>().transform.position = SpawnPoint;
+        PinBall03.transform.position = SpawnPoint;
         //Reset the physics
         PinBall03.BroadcastMessage("PhysicsReset");
         //Mark the ball as being in play.
@@ -726,7 +726,7 @@ public void ActivateMultiBall(Vector3 SpawnPoint)
         BallsInPlay++;        
         //set the ball in play flags to not losing
         PinBall04.SetActive(true);
-        PinBall04.GetComponent<Transform>().transform.position = SpawnPoint;
+        PinBall04.transform.position = SpawnPoint;
         //Reset the physics
         PinBall04.BroadcastMessage("PhysicsReset");
         //Mark the ball as being in play.
@@ -738,7 +738,7 @@ public void ActivateMultiBall(Vector3 SpawnPoint)
         BallsInPlay++;        
         //set the ball in play flags to not losing
         PinBall05.SetActive(true);
-        PinBall05.GetComponent<Transform>().transform.position = SpawnPoint;
+        PinBall05.transform.position = SpawnPoint;
         //Reset the physics
         PinBall05.BroadcastMessage("PhysicsReset");
         //Mark the ball as being in play.

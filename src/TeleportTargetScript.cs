@@ -743,7 +743,7 @@ public class TeleportTargetScript : MonoBehaviour
             SoundPlayerPELLATOR.PlayHatTargetDestroyedSound();
 
             //teleport the ball...
-            collision.GetComponent<Transform>().transform.position = TeleportationTarget;
+            collision.transform.position = TeleportationTarget;
 
 
             //WakeUp the ball...
