@@ -45,7 +45,7 @@ public class GameObjectPool
 		{
 			// New instances are tracked in all only here, so GetActiveCount stays all minus
 			// available.
-			ObjectSpawned = (GameObject) Object.Instantiate(prefab, position, rotation);
+			ObjectSpawned = Object.Instantiate(prefab, position, rotation);
 			
 			if (initializationFunction != null)
 			{

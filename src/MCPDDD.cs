@@ -580,7 +580,7 @@ public void BallIsLost()
         BallsInPlay = 0;
     
         //Take an extra life away from the player, call it's value here.
-        int LifeCount = (int)ScoreBoardPELLATOR.Lives;
+        int LifeCount = ScoreBoardPELLATOR.Lives;
         
         //Turn off lane flashing.
         ScoreBoardPELLATOR.DisableFlashing();   

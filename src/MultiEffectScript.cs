@@ -171,8 +171,7 @@ public class MultiEffectScript : MonoBehaviour
 
 				Transform1 = GameObject.Find("WandTip").transform;
 				// Random.Range on integers excludes the upper bound, so this returns 1, 2 or 3.
-				int TempBSpawnOriginNumber = Random.Range(1,4);
-				switch (TempBSpawnOriginNumber)
+				switch (Random.Range(1,4))
 					{
 						case 1:
 							Transform2 = GameObject.Find("BSpawn01").transform;  

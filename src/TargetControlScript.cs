@@ -804,14 +804,9 @@ public void  TopRowLightHit ( int LightNumber  ){
 			
 			int LitTotal = 0;
 			
-			int LightstatusOne = LightStatus[8];
-			int LightstatusTwo = LightStatus[9];
-			int LightstatusThree = LightStatus[10];
-			int LightstatusFour = LightStatus[11];
-			
 			// LitTotal is counted before this lane is added. For example, with 2 already lit the
 			// hit uses effect 9 and the third sound, and the group becomes 3 lit.
-			LitTotal = LightstatusOne + LightstatusTwo + LightstatusThree + LightstatusFour;
+			LitTotal = LightStatus[8] + LightStatus[9] + LightStatus[10] + LightStatus[11];
 			
 			if(LitTotal == 0)
 			{
@@ -1008,14 +1003,9 @@ public void  RightSideLightHit ( int LightNumber  ){
 			
 			int LitTotal = 0;
 			
-			int LightstatusOne = LightStatus[6];
-			int LightstatusTwo = LightStatus[7];
-			int LightstatusThree = LightStatus[14];
-			int LightstatusFour = LightStatus[15];
-			
 			// Same counting rule as the top row. A total of 3 gives the 5000 award, but unlike the
 			// top row it does not start a dark mode.
-			LitTotal = LightstatusOne + LightstatusTwo + LightstatusThree + LightstatusFour;
+			LitTotal = LightStatus[6] + LightStatus[7] + LightStatus[14] + LightStatus[15];
 			
 			Debug.Log("LitTotal for Right Side = "+LitTotal);
 			
