@@ -35,9 +35,9 @@ public class GameObjectPool
 
 	/// <summary>
 	/// Reuses the last unspawned instance when one exists, otherwise instantiates; in both paths
-	/// the object receives Configure with ArgOne.
+	/// the object receives Configure with identity.
 	/// </summary>
-	public	GameObject Spawn(Vector3 position, Quaternion rotation, int ArgOne  )
+	public	GameObject Spawn(Vector3 position, Quaternion rotation, int identity  )
 	{
 		GameObject ObjectSpawned;
 
@@ -62,7 +62,7 @@ public class GameObjectPool
 			SetActive(ObjectSpawned, true);
 
 		}
-		ObjectSpawned.SendMessage("Configure",ArgOne,SendMessageOptions.DontRequireReceiver );
+		ObjectSpawned.SendMessage("Configure",identity,SendMessageOptions.DontRequireReceiver );
 		return ObjectSpawned;
 	}
 

@@ -115,10 +115,10 @@ public class MultiEffectScript : MonoBehaviour
 	/// reset between uses, so every case has to set what it depends on. Identities 7 to 10 never
 	/// set FaceCamera themselves; RisingCameraFacingPanel sets it.
 	/// </summary>
-	public void Configure(int Indentity)
+	public void Configure(int Identity)
 	{
-		CurrentIdentity = Indentity;
-		switch (Indentity)
+		CurrentIdentity = Identity;
+		switch (Identity)
 		{
 			// This is the only animated identity. It plays frames 1..8 at 0.05 s each and is
 			// returned after 0.8 s.

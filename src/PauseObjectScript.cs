@@ -47,10 +47,10 @@ public class PauseObjectScript : MonoBehaviour {
         // division, which gives exact results at these sizes.
         TempPos.x = LegacyGUIScale.Width / 2.0f;
         TempPos.y = LegacyGUIScale.Height / 2.0f;
-        int i = 250;
+        int h = 250;
         int w = 300;
 
-        if (GUI.Button (new Rect (TempPos.x - w / 2, TempPos.y - i / 2, w, i), "Resume Game", resumeStyle)) {
+        if (GUI.Button (new Rect (TempPos.x - w / 2, TempPos.y - h / 2, w, h), "Resume Game", resumeStyle)) {
             UnPause ();
         }
     }

@@ -83,13 +83,13 @@ public class multieffectlarge : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets up the object for one behaviour, chosen by Indentity from 1 to 6. Any other value
+    /// Sets up the object for one behaviour, chosen by Identity from 1 to 6. Any other value
     /// changes nothing. Each case picks its own lifetime: 1, 2, 3 and 6 shut down on a timer, 4
     /// shuts down when its flight ends, and 5 starts no timer.
     /// </summary>
-    public void Configure(int Indentity)
+    public void Configure(int Identity)
     {
-        switch (Indentity)
+        switch (Identity)
         {
 
             case 1:
