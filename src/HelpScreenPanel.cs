@@ -12,7 +12,7 @@ public class HelpScreenPanel : MonoBehaviour
     [Tooltip("Panel centre offset from screen centre, in 768-high design pixels (y up).")]
     public Vector2 centreOffset = new Vector2(0f, 30.97f);
 
-    public float referenceHeight = 768f;
+    public float referenceHeight = LegacyGUIScale.ReferenceHeight;
     public Font font;
 
     GUIStyle bodyStyle;

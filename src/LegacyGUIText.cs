@@ -31,7 +31,7 @@ public class LegacyGUIText : MonoBehaviour
     public int guiDepth = 0;
 
     [Tooltip("Screen height the original pixel sizes were authored for.")]
-    public float referenceHeight = 768f;
+    public float referenceHeight = LegacyGUIScale.ReferenceHeight;
 
     GUIStyle style;
 
