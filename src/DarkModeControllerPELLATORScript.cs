@@ -40,7 +40,7 @@ public class DarkModeControllerPELLATORScript : MonoBehaviour
 	
 	void Awake ()
 	{
-		BGScreenFrame.gameObject.SetActive(false);
+		BGScreenFrame.SetActive(false);
 		BGStarfieldScript.SetRotationSpeed(0.100f);		
 	}
 	
@@ -169,7 +169,7 @@ public class DarkModeControllerPELLATORScript : MonoBehaviour
 		PinBallPELLATOR04.SetTrailLength(0.190f);
 		PinBallPELLATOR05.SetTrailLength(0.190f);
 		
-		BGScreenFrame.gameObject.SetActive(false);
+		BGScreenFrame.SetActive(false);
 		
 		MainMachinePELLATORScript.ExitWhiteMode();
 		
@@ -200,7 +200,7 @@ public class DarkModeControllerPELLATORScript : MonoBehaviour
 		PinBallPELLATOR04.SetTrailLength(1.200f);
 		PinBallPELLATOR05.SetTrailLength(1.200f);
 	
-		BGScreenFrame.gameObject.SetActive(true);	
+		BGScreenFrame.SetActive(true);	
 		
 		TargetControlScript.StartDarkMode();
 		ModeInProgress = true;
@@ -223,7 +223,7 @@ public class DarkModeControllerPELLATORScript : MonoBehaviour
 			PinBallPELLATOR04.SetTrailLength(0.190f);
 			PinBallPELLATOR05.SetTrailLength(0.190f);
 			
-			BGScreenFrame.gameObject.SetActive(false);
+			BGScreenFrame.SetActive(false);
 		
 			MainMachinePELLATORScript.ExitDarkMode();
 		

@@ -73,7 +73,6 @@ namespace UnityEngine
 
 		internal void SetTransform(Transform t) { transform = t; }
 
-		public GameObject gameObject { get { return this; } }
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && !isPrefab && !destroyed; } }
 
